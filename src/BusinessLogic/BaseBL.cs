@@ -1,0 +1,9 @@
+namespace BusinessLogic
+{
+    public class BaseBL
+    {
+        public BaseBL()
+        {
+        }
+    }
+}
