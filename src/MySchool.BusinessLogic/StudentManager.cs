@@ -105,7 +105,7 @@ namespace MySchool.BusinessLogic
             IList<StudentInfo> liststudentInfo = new List<StudentInfo>(); 
             try
             {
-                liststudentInfo = studentController.SelectAllStudent();
+                liststudentInfo = studentController.SelectStudentBySex(sex);
                 return liststudentInfo;
             }
             catch (Exception ex)
