@@ -75,7 +75,7 @@ namespace MySchool.BusinessLogic
             try
             {
                 //向数据库中注册一条新纪录
-                return studentController.AddSutdent(objStudentInfo);
+                return studentController.AddStudent(objStudentInfo);
             }
             catch (Exception ex)
             {

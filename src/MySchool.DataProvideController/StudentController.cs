@@ -21,7 +21,7 @@ namespace MySchool.DataProvideController
         }
 
         //注册学员，状态取默认值，返回新增的行数
-        public int AddSutdent(StudentInfo student)
+        public int AddStudent(StudentInfo student)
         {
             return DBHelper.ExecuteNonQuery("INSERT INTO Student (LoginID, LoginPwd, ClassID, StudentName, Sex) VALUES (@p0, @p1, @p2, @p3, @p4)",
                 student.LoginID, student.LoginPwd, student.ClassID, student.StudentName, student.Sex);
