@@ -53,7 +53,6 @@ namespace MySchool.BusinessLogic
             {
                 try
                 {
-                    arrlst = new ArrayList();
                     switch (type)
                     {
                         case "学员":
@@ -81,7 +80,7 @@ namespace MySchool.BusinessLogic
         /// <param name="loginID">登录编号</param>
         private static string GetStudentLoginPwd(string loginID)
         {
-            ArrayList arrLst = new ArrayList();
+            ArrayList arrLst;
             string pwd = string.Empty;
             try
             {

@@ -88,11 +88,9 @@ namespace MySchool.BusinessLogic
         /// </summary>
         public static IList<StudentInfo> GetStudentInfo()
         {
-            IList<StudentInfo> liststudentInfo = new List<StudentInfo>();
             try
             {
-                liststudentInfo = studentController.SelectAllStudent();
-                return liststudentInfo;
+                return studentController.SelectAllStudent();
             }
             catch (Exception ex)
             {
@@ -102,11 +100,9 @@ namespace MySchool.BusinessLogic
 
         public static IList<StudentInfo> GetStudentInfoBySex(string sex)
         {
-            IList<StudentInfo> liststudentInfo = new List<StudentInfo>(); 
             try
             {
-                liststudentInfo = studentController.SelectStudentBySex(sex);
-                return liststudentInfo;
+                return studentController.SelectStudentBySex(sex);
             }
             catch (Exception ex)
             {
