@@ -16,7 +16,7 @@ namespace MySchool.BusinessLogic
 
         public static int GetClassIDByClassName(string className)
         {
-           try
+            try
             {
                 return Convert.ToInt32(classController.SelectClassIDByClassName(className));
             }

@@ -9,7 +9,7 @@ namespace MySchool.BusinessLogic
 {
     public static class StudentManager
     {
-        //声明数据表示层对象
+        //声明数据抽象工厂对象
         private static AbstracterFactory abstracterFactory = AbstracterFactory.SelectFactory();
         //学员信息的数据表示层对象
         private static StudentController studentController = abstracterFactory.CreateStudent();
@@ -94,7 +94,7 @@ namespace MySchool.BusinessLogic
             }
             catch (Exception ex)
             {
-                 throw new Exception(ex.ToString());
+                throw new Exception(ex.ToString());
             }
         }
 
